@@ -34,8 +34,8 @@ public class JoystickController : MonoBehaviour {
 	
 	}
 
-    public void OnTouch(bool yt)
+    public void OnTouch(bool down)
     {
-        OnTouchDown = yt;
+        OnTouchDown = down;
     }
 }
